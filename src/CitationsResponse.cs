@@ -1,0 +1,13 @@
+namespace BRALATRA.ZALSATIA.CYVOLIO.Shared.Contracts.Data
+{
+    using System.Runtime.Serialization;
+
+    public class CitationsResponse
+    {
+        /// <summary>
+        /// The citation result is carried as an XML string.
+        /// </summary>
+        [DataMember(Name = "XmlText", Order = 1)]
+        public string XmlText { get; set; }
+    }
+}
