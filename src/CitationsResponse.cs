@@ -2,6 +2,7 @@ namespace BRALATRA.ZALSATIA.CYVOLIO.Shared.Contracts.Data
 {
     using System.Runtime.Serialization;
 
+    [DataContract(Name = "CitationsResponse", Namespace = "")]
     public class CitationsResponse
     {
         /// <summary>
