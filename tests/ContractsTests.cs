@@ -12,8 +12,8 @@ using Xunit;
 namespace BRALATRA.ZALSATIA.CYVOLIO.Shared.Contracts.Tests
 {
     /// <summary>
-    /// Each job of ../shared/JOBS.md through DataContractSerializer, as the service's runtime joins
-    /// the contracts, then the rules they rest on.
+    /// Each job the contracts offer, through DataContractSerializer as the service's runtime joins
+    /// them, then the rules they rest on.
     /// </summary>
     public class ContractsTests
     {
